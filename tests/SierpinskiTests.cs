@@ -17,7 +17,7 @@ public class SierpinskiTests
             point.update();
             Assert.Equal(before, point.prev_vec);
             Assert.Contains(point.vec, corners.Select(c => new Point(before.X - (before.X - c.X) / 2, before.Y - (before.Y - c.Y) / 2)));
-            Assert.Equal(pass, point.irritations);
+            Assert.Equal(pass, point.iterations);
         }
     }
 

@@ -60,7 +60,7 @@ GraphABC.GraphABC.Font().Color = GraphABC.GraphABC.clWhite;
 // Blanking this box first stops new text from drawing over the old numbers.
 GraphABC.GraphABC.FillRectangle(0,0,135,31);
 GraphABC.GraphABC.TextOut(0,0,"Delay: "+delay);
-GraphABC.GraphABC.TextOut(0,15,"Irritations: "+MainPoint.irritations);
+GraphABC.GraphABC.TextOut(0,15,"Irritations: "+MainPoint.iterations);
 }
 
 public static void run()

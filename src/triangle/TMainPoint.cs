@@ -14,7 +14,7 @@ public Point prev_vec;
 public Point pA;
 public Point pB;
 public Point pC;
-public int irritations;
+public int iterations;
 
 public TMainPoint(Point ppA, Point ppB, Point ppC)
 {
@@ -58,7 +58,7 @@ prev_vec = vec;
 // 101 - 51/2 = 76.
 vec.X = vec.X - (vec.X - answer.X) / 2;
 vec.Y = vec.Y - (vec.Y - answer.Y) / 2;
-irritations = irritations + 1;
+iterations = iterations + 1;
 }
 }
 }
