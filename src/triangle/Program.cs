@@ -37,19 +37,13 @@ public static void change_delay(int key)
 switch (key)
 {
 case 37:
-{
-{delay = (delay > 0 ? delay - 100 : delay);return;}
-}
-;
+delay = (delay > 0 ? delay - 100 : delay);
+return;
 case 38:
-{
 break;
-};
 case 39:
-{
-{delay = (delay < 2500 ? delay + 100 : delay);return;}
-}
-;
+delay = (delay < 2500 ? delay + 100 : delay);
+return;
 }
 }
 
@@ -84,7 +78,7 @@ PABCSystem.PABCSystem.Sleep(delay);
 GraphABC.GraphABC.OnKeyDown = change_delay;
 show_info(MainPoint);
 GraphABC.GraphABC.Redraw();
-};
+}
 }
 
 public static void _init()
