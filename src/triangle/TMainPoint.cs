@@ -21,7 +21,7 @@ public TMainPoint(Point ppA, Point ppB, Point ppC)
 pA = ppA;
 pB = ppB;
 pC = ppC;
-vec = (new Point(PABCSystem.PABCSystem.Random(GraphABC.GraphABC.Window().Width), PABCSystem.PABCSystem.Random(GraphABC.GraphABC.Window().Height)));
+vec = new Point(PABCSystem.PABCSystem.Random(GraphABC.GraphABC.Window().Width), PABCSystem.PABCSystem.Random(GraphABC.GraphABC.Window().Height));
 prev_vec = vec;
 }
 
@@ -38,8 +38,7 @@ GraphABC.GraphABC.FillCircle(vec.X, vec.Y, 2);
 public void update()
 {
 Point answer = default(Point);
-int x = PABCSystem.PABCSystem.Random(3);
-switch (x)
+switch (PABCSystem.PABCSystem.Random(3))
 {
 case 0:
 answer = pA;
@@ -51,7 +50,6 @@ case 2:
 answer = pC;
 break;
 }
-;
 
 prev_vec = vec;
 // Integer division truncates, so the point lands about halfway. For example, X=101 toward 50 gives
