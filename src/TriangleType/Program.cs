@@ -67,9 +67,9 @@ namespace Triangle
             }
         }
 
-        private void PrintPositiveResult(int exitCode)
+        private void PrintPositiveResult(int kind)
         {
-            PrintResult(true, exitCode);
+            PrintResult(true, kind);
         }
 
         private void PrintNegativeResult()
@@ -77,11 +77,11 @@ namespace Triangle
             PrintResult(false, 0);
         }
 
-        private void PrintResult(bool isValid, int exitCode)
+        private void PrintResult(bool isValid, int kind)
         {
             // Only printed, never returned as the process exit code; e.g. "True:2" for sides 3, 3,
             // 3, "False:0" for any rejection.
-            Console.WriteLine(isValid + ":" + exitCode);
+            Console.WriteLine(isValid + ":" + kind);
         }
     }
 }
